@@ -1,0 +1,8 @@
+using VelraTro.Model;
+
+namespace VelraTro.Security.Model
+{
+    public class UpdateIdCardRequest : IRequest
+    {
+    }
+}
