@@ -1,28 +1,27 @@
-// Stand-in for the attendance devices, which this machine lacks: each device, by Sn, is kept in
-// memory as the users written to it, keyed by Pin, each with the version of its last write.
+// Stand-in for the attendance devices, which this machine lacks: it keeps each device's users in
+// memory, by Sn and then by Pin, each with the running version of its last write.
 using VelraTro.Model;
 using VelraTro.Security.Model;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Users = System.Collections.Generic.SortedDictionary<long, (VelraTro.Security.Model.GetEmployeeResponse User, long Version)>;
 
 namespace VelraTro.Security.Hardware
 {
     public class MemoryAttendanceHandle : IAttendanceHandle
     {
-        private readonly object _lock = new object();
-        private readonly Dictionary<string, SortedDictionary<long, (UpdateUserItemRequest User, long Version)>> _devices = new();
+        private readonly Dictionary<string, Users> _devices = new();
         private long _version;
 
         public Task<PagedList<GetEmployeeResponse>> GetAllEmployeeAsync(GetEmployeeRequest request)
         {
-            lock (_lock)
+            lock (_devices)
             {
-                var users = Users(request.Sn).Values;
+                var users = Device(request.Sn).Values.Select(u => u.User).ToList();
                 return Task.FromResult(new PagedList<GetEmployeeResponse>
                 {
-                    Items = users.Skip((request.PageIndex - 1) * request.PageSize).Take(request.PageSize)
-                                 .Select(u => ToResponse(u.User)).ToList(),
+                    Items = users.Skip((request.PageIndex - 1) * request.PageSize).Take(request.PageSize).ToList(),
                     Total = users.Count
                 });
             }
@@ -30,12 +29,11 @@ namespace VelraTro.Security.Hardware
 
         public Task<GetEmployeeIncrementResponse> GetIncrementEmployeeAsync(GetEmployeeIncrementRequest request)
         {
-            lock (_lock)
+            lock (_devices)
             {
                 return Task.FromResult(new GetEmployeeIncrementResponse
                 {
-                    Items = Users(request.Sn).Values.Where(u => u.Version > request.Version)
-                                                    .Select(u => ToResponse(u.User)).ToList(),
+                    Items = Device(request.Sn).Values.Where(u => u.Version > request.Version).Select(u => u.User).ToList(),
                     Version = _version
                 });
             }
@@ -43,15 +41,16 @@ namespace VelraTro.Security.Hardware
 
         public Task<bool> WriteAsync(IRequest request)
         {
-            lock (_lock)
+            lock (_devices)
             {
                 switch (request)
                 {
                     case UpdateUserItemRequest user:
-                        Users(user.Sn)[user.Pin] = (user, ++_version);
+                        var employee = new GetEmployeeResponse { Pin = user.Pin, Name = user.Name, CardId = user.CardId, Privilege = user.Privilege, Group = user.Group };
+                        Device(user.Sn)[user.Pin] = (employee, ++_version);
                         return Task.FromResult(true);
-                    case UpdateBioDataRequest bio when Users(bio.Sn).TryGetValue(bio.Pin, out var held):
-                        Users(bio.Sn)[bio.Pin] = (held.User, ++_version);
+                    case UpdateBioDataRequest bio when Device(bio.Sn).TryGetValue(bio.Pin, out var held):
+                        Device(bio.Sn)[bio.Pin] = (held.User, ++_version);
                         return Task.FromResult(true);
                     default:
                         return Task.FromResult(false);
@@ -59,25 +58,9 @@ namespace VelraTro.Security.Hardware
             }
         }
 
-        private SortedDictionary<long, (UpdateUserItemRequest User, long Version)> Users(string sn)
+        private Users Device(string sn)
         {
-            if (!_devices.TryGetValue(sn ?? "", out var users))
-            {
-                _devices[sn ?? ""] = users = new();
-            }
-            return users;
-        }
-
-        private static GetEmployeeResponse ToResponse(UpdateUserItemRequest user)
-        {
-            return new GetEmployeeResponse
-            {
-                Pin = user.Pin,
-                Name = user.Name,
-                CardId = user.CardId,
-                Privilege = user.Privilege,
-                Group = user.Group
-            };
+            return _devices.TryGetValue(sn ?? "", out var users) ? users : _devices[sn ?? ""] = new Users();
         }
     }
 }

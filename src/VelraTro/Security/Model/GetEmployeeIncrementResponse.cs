@@ -2,9 +2,6 @@ using System.Collections.Generic;
 
 namespace VelraTro.Security.Model
 {
-    /// <summary>
-    /// The employees written after the asked version, and the newest version.
-    /// </summary>
     public class GetEmployeeIncrementResponse
     {
         public List<GetEmployeeResponse> Items { get; set; }

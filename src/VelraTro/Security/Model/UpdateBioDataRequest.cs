@@ -2,9 +2,6 @@ using VelraTro.Model;
 
 namespace VelraTro.Security.Model
 {
-    /// <summary>
-    /// A biometric template for one user of a device.
-    /// </summary>
     public class UpdateBioDataRequest : IRequest
     {
         public string Sn { get; set; }

@@ -2,9 +2,6 @@ using VelraTro.Model;
 
 namespace VelraTro.Security.Model
 {
-    /// <summary>
-    /// One user written to a device.
-    /// </summary>
     public class UpdateUserItemRequest : IRequest
     {
         public long Pin { get; set; }

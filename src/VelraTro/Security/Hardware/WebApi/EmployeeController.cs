@@ -6,9 +6,6 @@ using System.Threading.Tasks;
 
 namespace VelraTro.Security.Hardware.WebApi
 {
-    /// <summary>
-    /// Serves each EmployeeService method as a POST action that takes its request as JSON.
-    /// </summary>
     [ApiController]
     [Route("api/[controller]/[action]")]
     public class EmployeeController : ControllerBase
