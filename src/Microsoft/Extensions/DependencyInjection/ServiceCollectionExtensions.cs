@@ -1,5 +1,4 @@
 using VelraTro.Security.Hardware.WebApi;
-using Microsoft.Extensions.DependencyInjection;
 
 namespace Microsoft.Extensions.DependencyInjection
 {

@@ -14,11 +14,6 @@ namespace VelraTro.Security.Hardware.WebApi.Model
     /// </summary>
     public class AttendanceReuest : IRequest
     {
-        public AttendanceReuest() : base()
-        {
-
-        }
-
         [DisplayName("设备序列号")]
         [Required(ErrorMessage = "{0}不能为空")]
         public string Sn { get; set; }
