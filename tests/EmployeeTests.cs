@@ -83,7 +83,7 @@ namespace Backend.Tests
         [Fact]
         public void AttendanceRequestKeepsExtraFieldsAndNeedsSn()
         {
-            var request = JsonConvert.DeserializeObject<AttendanceReuest>("{\"Pin\":1,\"Extra\":5}");
+            var request = JsonConvert.DeserializeObject<AttendanceRequest>("{\"Pin\":1,\"Extra\":5}");
             Assert.Contains("\"Extra\":5", JsonConvert.SerializeObject(request));
             Assert.False(Validator.TryValidateObject(request, new ValidationContext(request), null, true));
         }

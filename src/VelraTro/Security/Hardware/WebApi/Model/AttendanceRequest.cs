@@ -12,7 +12,7 @@ namespace VelraTro.Security.Hardware.WebApi.Model
     /// One punch record from a device. Sn and Pin carry validation, and the other fields are
     /// optional.
     /// </summary>
-    public class AttendanceReuest : IRequest
+    public class AttendanceRequest : IRequest
     {
         [DisplayName("设备序列号")]
         [Required(ErrorMessage = "{0}不能为空")]
